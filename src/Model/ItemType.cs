@@ -1,0 +1,9 @@
+namespace DRAVEVIO.DALI.Model
+{
+    public enum ItemType
+    {
+        Group,
+        DaliDevice,
+        EmergencyDevice
+    }
+}

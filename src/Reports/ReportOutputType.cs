@@ -1,0 +1,9 @@
+namespace DRAVEVIO.DALI.Reports
+{
+    public enum ReportOutputType
+    {
+        Txt,
+        Pdf,
+        Html
+    }
+}
