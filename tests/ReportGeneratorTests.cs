@@ -12,7 +12,7 @@ namespace DRAVEVIO.DALI.Tests
 {
     public class ReportGeneratorTests : ILocalizedStringProvider
     {
-        private readonly string directory = Directory.CreateTempSubdirectory().FullName;
+        private readonly string directory = Directory.CreateDirectory(Path.GetRandomFileName()).FullName;
         private Action onLocalize = () => { };
 
         public string Localize(string input)
