@@ -111,6 +111,6 @@ namespace DRAVEVIO.DALI.Communication
 
         ReadAutomaticAddressing = 253,   // 0xFD Automatic Addressing
         ReadDeviceConfiguration = 254,   // 0xFE Read Device Configuration
-        ReadEcu = 255,                   // 0xFF Read ECU Confoguration
+        ReadEcu = 255,                   // 0xFF Read ECU Configuration
     }
 }
