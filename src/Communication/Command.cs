@@ -1,5 +1,3 @@
-using DRAVEVIO.DALI.Model;
-
 #pragma warning disable 1591
 
 namespace DRAVEVIO.DALI.Communication

@@ -1,5 +1,3 @@
-using System;
-using DRAVEVIO.DALI.Model;
 using DRAVEVIO.DALI.Reports;
 
 namespace DRAVEVIO.DALI.Interfaces
